@@ -13,6 +13,7 @@ internal static class Program
 {
     private static int Main(string[] args)
     {
+        Console.OutputEncoding = new System.Text.UTF8Encoding(false);
         if (args.Length < 2)
         {
             Console.Error.WriteLine("Host <ProgId> [Property=Value ...] <Method> [arg ...] [-- <Method> [arg ...]]");

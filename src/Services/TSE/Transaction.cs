@@ -85,9 +85,8 @@ namespace BradaVex.Services.TSE
             }
             catch (Exception ex)
             {
-                // The exception text is escaped by hand before it is placed in the error message.
-                return MentionXmlSerializer.SerializeError(TseResponseStatus.Error,
-                    MentionXmlSerializer.SanitizeXml(ex.ToString()));
+                // The serializer escapes the exception text.
+                return MentionXmlSerializer.SerializeError(TseResponseStatus.Error, ex.ToString());
             }
         }
 

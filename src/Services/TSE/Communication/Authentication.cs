@@ -22,7 +22,7 @@ namespace BradaVex.Services.TSE.Communication
             // configurable.
             string url = $"http://localhost:{port}/oauth/token";
             HttpResponseMessage response = null;
-            var deserializeResponse = new ERSAuthenticationResponseModel();
+            ERSAuthenticationResponseModel deserializeResponse = null;
 
             using (var client = new HttpClient())
             {
@@ -41,10 +41,15 @@ namespace BradaVex.Services.TSE.Communication
 
                 try
                 {
-                    // After 10 seconds response stays null, and the response read after the using
-                    // block then throws; that exception is caught by Transaction.Log.
+                    // After 10 seconds response stays null and a timeout is reported.
                     if (authTask.Wait(10000))
                         response = authTask.Result;
+                    else
+                        return new ERSAuthenticationResponseModel
+                        {
+                            Status = HttpStatusCode.RequestTimeout,
+                            ErrorMessage = "Zeitüberschreitung bei der Anmeldung"
+                        };
                 }
                 catch (Exception taskEx)
                 {

@@ -8,8 +8,7 @@ namespace BradaVex.Services.TSE.Models
     internal class TransactionFinishResponseModel : ErrorResponseModel
     {
         /// <summary>
-        /// The signature counter is read but not passed on; the returned counter comes from the
-        /// start response.
+        /// The signature counter belongs to the finish signature and replaces the start's.
         /// </summary>
         [JsonPropertyName("logTime")]
         public string LogTime { get; set; }

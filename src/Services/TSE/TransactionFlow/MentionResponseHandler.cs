@@ -98,6 +98,7 @@ namespace BradaVex.Services.TSE.TransactionFlow
         {
             mentionResponse.EndTime = finishResponse.LogTime;
             mentionResponse.Signature = finishResponse.SignatureValue;
+            mentionResponse.SignatureCounter = finishResponse.SignnatureCounter;
             // A finish response maps to Completed.
             mentionResponse.TransactionProcess = GetTransactionStep(finishResponse);
         }
