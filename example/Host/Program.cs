@@ -57,6 +57,9 @@ internal static class Program
             .Where(m => m.Name == name)
             .FirstOrDefault(m => m.GetParameters().Length >= args.Length
                 && m.GetParameters().Skip(args.Length).All(p => p.IsOptional));
+        PropertyInfo property = target.GetType().GetProperty(name);
+        if (method == null && property != null && args.Length == 0)
+            return property.GetValue(target);
         if (method == null)
             throw new MissingMethodException(target.GetType().FullName, name);
 

@@ -71,7 +71,7 @@ public class Client : Base
 			try
 			{
 				// An existing remote file is overwritten.
-				var status = _ftpClient.UploadFile(ftpFileName, localFile, FtpRemoteExists.Overwrite);
+				var status = _ftpClient.UploadFile(localFile, ftpFileName, FtpRemoteExists.Overwrite);
 
 				success = status.IsSuccess();
 			}
