@@ -130,10 +130,8 @@ namespace BradaVex.Files
                             {
                                 var f = new FileInfo(file);
 
-                                // Path.Combine returns the second argument unchanged when it is
-                                // rooted. With an absolute file path such as C:\a.pdf, the target
-                                // is the file itself, not a location under the printer.
-                                f.CopyTo(Path.Combine(printer, file), true);
+                                // The file goes under the printer by its name alone.
+                                f.CopyTo(Path.Combine(printer, Path.GetFileName(file)), true);
 
                                 count++;
                             }
@@ -162,7 +160,7 @@ namespace BradaVex.Files
                     {
                         var f = new FileInfo(path);
 
-                        f.CopyTo(Path.Combine(printer, path), true);
+                        f.CopyTo(Path.Combine(printer, Path.GetFileName(path)), true);
 
                         return statusOK;
                     }

@@ -125,8 +125,6 @@ namespace BradaVex.Files.Merging
 
 			int pageIndex = 0; // Tracks the current PDF page position
 
-            string tempFilePath = Path.GetTempFileName();
-
             try
 			{
 
@@ -143,11 +141,9 @@ namespace BradaVex.Files.Merging
 							{
 								if (addEmtpyPages)
 								{
-									// pageIndex counts one per merged document, not the real page
-									// count. With the flag set, a blank page goes in before
-									// documents 2, 4 and so on, whatever their lengths. For
-									// example, three documents give the page indexes 0, 1, blank
-									// 2, 3.
+									// pageIndex is the page count so far. With the flag set, a
+									// blank page goes in after a document that ends on an odd
+									// page, so the next one starts on an odd page.
 									if (pageIndex != 0 && pageIndex % 2 != 0)
 									{
 										resultDocument.Pages.Insert(pageIndex, new PdfPage());
@@ -156,11 +152,11 @@ namespace BradaVex.Files.Merging
 								}
 
 								PdfDocument.Merge(resultDocument, encodedFiles[i]);
-								pageIndex++;
+								pageIndex = resultDocument.Pages.Count;
 							}
 							catch (Exception ex)
 							{
-								sb.Append($"{strError}{strErrors[7]} (Index {i}): {ex.Message}");
+								sb.AppendLine($"{strError}{strErrors[7]} (Index {i}): {ex.Message}");
 							}
 						}
 
@@ -183,11 +179,13 @@ namespace BradaVex.Files.Merging
 			}
 
 			// msg is never assigned, so the errors gathered in sb are returned only when no PDF
-			// was produced. Partial failures still return the merged base64.
+			// was produced. Partial failures still return the merged base64, their errors in Trace.
 			if (msg.Any() || bytes == null)
 			{
 				return sb.ToString();
 			}
+
+			SetTrace(sb.ToString());
 
 			return Convert.ToBase64String(bytes);
 		}
