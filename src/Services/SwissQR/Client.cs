@@ -66,7 +66,7 @@ namespace BradaVex.Services.SwissQR
                     }
 
                     // An unknown or empty language code keeps the library's default language.
-                    if (Enum.TryParse(swqModel.LanguageCode, out Language languageEnum))
+                    if (Enum.TryParse(swqModel.LanguageCode, true, out Language languageEnum))
                     {
                         bill.Format.Language = languageEnum;
                     }
