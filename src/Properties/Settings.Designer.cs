@@ -32,5 +32,15 @@ namespace BradaVex.Properties {
                 return ((string)(this["dnSharedLibs_ZenleVikService_JSService"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.evatr.vies.bzst.de/app")]
+        public string bradaVex_bzst_evatr {
+            get {
+                return ((string)(this["bradaVex_bzst_evatr"]));
+            }
+        }
     }
 }

@@ -13,5 +13,8 @@ builder.WebHost.UseUrls($"http://127.0.0.1:{port}", $"http://127.0.0.1:{tsePort}
 var app = builder.Build();
 
 Tse.Map(app, $"*:{tsePort}");
+Evatr.Map(app, "/evatr");
+IDprove.Map(app, "/idprove");
+Shopware.Map(app, "/shopware");
 
 app.Run();

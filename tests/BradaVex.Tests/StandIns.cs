@@ -15,8 +15,13 @@ namespace BradaVex.Tests
 
         public static readonly string Root = FindRoot();
 
+        /// <summary>
+        /// Does what the host's .config does (example/Host/App.config): under the test runner
+        /// the library reads the runner's own .config, so the settings are set here.
+        /// </summary>
         public StandIns()
         {
+            Properties.Settings.Default["bradaVex_bzst_evatr"] = $"http://127.0.0.1:{ServicesPort}/evatr";
             Tools.Run("bash", $"\"{Path.Combine(Root, "stubs", "start")}\"");
         }
 

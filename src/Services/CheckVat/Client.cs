@@ -3,6 +3,7 @@ using System;
 using System.Net;
 using System.Net.Http;
 using System.Runtime.InteropServices;
+using System.Security;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
 
@@ -45,7 +46,7 @@ namespace BradaVex.Services.CheckVat
                 // This is a process-wide static, so it affects every other connection made in the
                 // host process.
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
-                var client = new EvatrViesBzstClient(_httpClient);
+                var client = new EvatrViesBzstClient(_httpClient) { BaseUrl = Properties.Settings.Default.bradaVex_bzst_evatr };
                 // Task.Run keeps the continuation off the caller's synchronization context, so
                 // blocking on a UI or STA thread does not deadlock. GetAwaiter().GetResult()
                 // rethrows the original exception rather than an AggregateException, so ex.Message
@@ -137,7 +138,7 @@ namespace BradaVex.Services.CheckVat
                     Plz = postcode
                 };
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13;
-                var client = new EvatrViesBzstClient(_httpClient);
+                var client = new EvatrViesBzstClient(_httpClient) { BaseUrl = Properties.Settings.Default.bradaVex_bzst_evatr };
                 var result = Task.Run(() => client.V1AbfragePostAsync(request)).GetAwaiter().GetResult();
 
                 string erg_country_code = string.Empty; //bzw. - wenn leer
@@ -196,7 +197,7 @@ namespace BradaVex.Services.CheckVat
                         <string>UstId_1</string>
                     </value>
                     <value>
-                        <string>{mandantVatNr}</string>
+                        <string>{SecurityElement.Escape(mandantVatNr)}</string>
                     </value>
                 </data>
             </array>
@@ -224,7 +225,7 @@ namespace BradaVex.Services.CheckVat
                         <string>UstId_2</string>
                     </value>
                     <value>
-                        <string>{vatNr}</string>
+                        <string>{SecurityElement.Escape(vatNr)}</string>
                     </value>
                 </data>
             </array>
@@ -266,7 +267,7 @@ namespace BradaVex.Services.CheckVat
                         <string>Firmenname</string>
                     </value>
                     <value>
-                        <string>{companyName}</string>
+                        <string>{SecurityElement.Escape(companyName)}</string>
                     </value>
                 </data>
             </array>
@@ -294,7 +295,7 @@ namespace BradaVex.Services.CheckVat
                         <string>Firmentyp</string>
                     </value>
                     <value>
-                        <string>{companyType}</string>
+                        <string>{SecurityElement.Escape(companyType)}</string>
                     </value>
                 </data>
             </array>
@@ -322,7 +323,7 @@ namespace BradaVex.Services.CheckVat
                         <string>Strasse</string>
                     </value>
                     <value>
-                        <string>{street}</string>
+                        <string>{SecurityElement.Escape(street)}</string>
                     </value>
                 </data>
             </array>
@@ -350,7 +351,7 @@ namespace BradaVex.Services.CheckVat
                         <string>PLZ</string>
                     </value>
                     <value>
-                        <string>{postcode}</string>
+                        <string>{SecurityElement.Escape(postcode)}</string>
                     </value>
                 </data>
             </array>
@@ -378,7 +379,7 @@ namespace BradaVex.Services.CheckVat
                         <string>Ort</string>
                     </value>
                     <value>
-                        <string>{city}</string>
+                        <string>{SecurityElement.Escape(city)}</string>
                     </value>
                 </data>
             </array>

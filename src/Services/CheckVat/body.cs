@@ -86,7 +86,7 @@ namespace BradaVex.Services.CheckVat
             using var resp = await _http.PostAsync(url, content, cancellationToken);
             // The body is read before the status check so that error responses carry the service's
             // text in the exception.
-            var respText = await resp.Content.ReadAsStringAsync(cancellationToken);
+            var respText = await resp.Content.ReadAsStringAsync();
             if (!resp.IsSuccessStatusCode)
             {
                 throw new EvatrViesBzstClientApiException("HTTP error", (int)resp.StatusCode, respText);

@@ -230,7 +230,7 @@ public class Client : Base
 
 		requestMessage.Headers.Clear();
 
-		requestMessage.Headers.Add("Authorization", token);
+		requestMessage.Headers.TryAddWithoutValidation("Authorization", token);
 
 		var response = await _client.SendAsync(requestMessage);
 		response.EnsureSuccessStatusCode();

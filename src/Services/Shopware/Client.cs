@@ -42,9 +42,9 @@ namespace BradaVex.Services.Shopware
 				// backslashes in them are escaped and the JSON stays valid.
 				string content = $"{{\r\n  \"client_id\": \"administration\",\r\n  \"grant_type\": \"password\",\r\n  \"scopes\": \"write\",\r\n  \"username\": {JsonSerializer.Serialize(text2)},\r\n  \"password\": {JsonSerializer.Serialize(text3)}\r\n}}";
 				Uri uri = new Uri(text);
-				// The token endpoint keeps only scheme and host of the configured URL; its port
-				// and path are dropped.
-				string requestUri = uri.Scheme + "://" + uri.Host + "/api/oauth/token";
+				// The token endpoint keeps scheme, host and port of the configured URL; its path
+				// is dropped.
+				string requestUri = uri.Scheme + "://" + uri.Authority + "/api/oauth/token";
 				StringContent content2 = new StringContent(content, Encoding.UTF8, "application/json");
 				HttpResponseMessage result = _client.PostAsync(requestUri, content2).Result;
 				result.EnsureSuccessStatusCode();

@@ -25,6 +25,21 @@ namespace BradaVex.Services.ITscope.Standard {
             }
         }
     }
+
+    /// <summary>
+    /// One quota: the product it counts for, and the remaining value as the element's text.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public class quotasQuota {
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string productName { get; set; }
+
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value { get; set; }
+    }
 }
 
 #pragma warning restore 1591
