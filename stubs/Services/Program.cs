@@ -16,5 +16,6 @@ Tse.Map(app, $"*:{tsePort}");
 Evatr.Map(app, "/evatr");
 IDprove.Map(app, "/idprove");
 Shopware.Map(app, "/shopware");
+Egis.Map(app, "/egis");
 
 app.Run();

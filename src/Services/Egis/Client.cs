@@ -271,7 +271,7 @@ namespace BradaVex.Services.Egis
                 }
                 catch
                 {
-                    return;
+                    continue;
                 }
                 var specificationArticleNbrList = new List<AELMERK>();
                 foreach (var spec in result.ProductSpecification)
