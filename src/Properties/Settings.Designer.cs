@@ -42,5 +42,15 @@ namespace BradaVex.Properties {
                 return ((string)(this["bradaVex_bzst_evatr"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.openai.com/v1")]
+        public string bradaVex_openai_endpoint {
+            get {
+                return ((string)(this["bradaVex_openai_endpoint"]));
+            }
+        }
     }
 }

@@ -17,5 +17,6 @@ Evatr.Map(app, "/evatr");
 IDprove.Map(app, "/idprove");
 Shopware.Map(app, "/shopware");
 Egis.Map(app, "/egis");
+OpenAI.Map(app, "/openai");
 
 app.Run();

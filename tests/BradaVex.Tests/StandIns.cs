@@ -22,6 +22,7 @@ namespace BradaVex.Tests
         public StandIns()
         {
             Properties.Settings.Default["bradaVex_bzst_evatr"] = $"http://127.0.0.1:{ServicesPort}/evatr";
+            Properties.Settings.Default["bradaVex_openai_endpoint"] = $"http://127.0.0.1:{ServicesPort}/openai/v1";
             Tools.Run("bash", $"\"{Path.Combine(Root, "stubs", "start")}\"");
         }
 

@@ -1,6 +1,7 @@
 using Microsoft.Data.SqlClient;
 using OpenAI.Responses;
 using System;
+using System.ClientModel;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -125,10 +126,11 @@ public class CopilotCommunicator : Base
         public string SendMessage(string message)
         {
             Log($"SendMessage called with message: {message}");
-            var responseClient = new OpenAIResponseClient(model: DefaultModel, apiKey: _apiKey);
+            var responseClient = new ResponsesClient(new ApiKeyCredential(_apiKey), new ResponsesClientOptions { Endpoint = new Uri(Properties.Settings.Default.bradaVex_openai_endpoint) });
 
-            var options = new ResponseCreationOptions()
+            var options = new CreateResponseOptions()
             {
+                Model = DefaultModel,
                 TextOptions = new ResponseTextOptions()
                 {
                     TextFormat = ResponseTextFormat.CreateTextFormat()
@@ -171,8 +173,9 @@ public class CopilotCommunicator : Base
                 Log($"Starting iteration {iterationCount}");
                 var cts = new CancellationTokenSource(TimeSpan.FromSeconds(120));
 
+                options.InputItems.Clear();
+                _messages.ForEach(options.InputItems.Add);
                 var response = responseClient.CreateResponse(
-                    _messages,
                     options,
                     cts.Token);
 
@@ -377,7 +380,7 @@ public class CopilotCommunicator : Base
                 return;
             dynamic foxpro = _vfp;
 
-            string escapedMessage = Truncate("Copilot Message Debug: " + message, 255).Replace("\"", "\" + CHR(34) + \"").ReplaceLineEndings("\" + CHR(13) + CHR(10) + \"");
+            string escapedMessage = Truncate("Copilot Message Debug: " + message, 255).Replace("\"", "\" + CHR(34) + \"").Replace("\r\n", "\n").Replace('\r', '\n').Replace("\n", "\" + CHR(13) + CHR(10) + \"");
             string logCmd = $"DebugText(\"{escapedMessage}\")";
 
             try
