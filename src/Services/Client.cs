@@ -474,7 +474,7 @@ namespace BradaVex.Services
                                     if (!string.IsNullOrWhiteSpace(s.IceCatBaseUrl))
                                     {
                                         s.IceCatBaseUrl = s.IceCatBaseUrl.Trim();
-                                        if (!s.IceCatBaseUrl.EndsWith('/'))
+                                        if (!s.IceCatBaseUrl.EndsWith("/"))
                                         {
                                             s.IceCatBaseUrl += '/';
                                         }
@@ -561,6 +561,50 @@ namespace BradaVex.Services
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// Counterpart of GetSettings for the ITSCOPE context: writes the rows it reads (1933, 1934,
+        /// 1735-1738) for this Mandant, updating a row that exists and adding one that does not.
+        /// Returns statusOK or error XML.
+        /// </summary>
+        [ComVisible(false)]
+        public string SaveSettings(ITscope.Settings settings)
+        {
+            try
+            {
+                var values = new Dictionary<int, string>
+                {
+                    [1933] = settings.BaseUrl,
+                    [1934] = settings.ApiKey,
+                    [1735] = settings.IsIceCatEnabled ? "1" : "0",
+                    [1736] = settings.IceCatBaseUrl,
+                    [1737] = settings.IceCatUser,
+                    [1738] = settings.IceCatPassword
+                };
+
+                using SqlConnection sqlConnection = new SqlConnection(ConnectionString);
+                sqlConnection.Open();
+
+                foreach (var value in values)
+                {
+                    using SqlCommand sqlCommand = new SqlCommand("update vewws set vwvalue = @value where vwarray = '_ve' and vwid = @vwid and vwmankey = @mandant", sqlConnection);
+                    sqlCommand.Parameters.AddWithValue("@value", value.Value ?? "");
+                    sqlCommand.Parameters.AddWithValue("@vwid", value.Key);
+                    sqlCommand.Parameters.AddWithValue("@mandant", Mandant);
+                    if (sqlCommand.ExecuteNonQuery() == 0)
+                    {
+                        sqlCommand.CommandText = "insert into vewws (vwmankey, vwarray, vwid, vwvalue) values (@mandant, '_ve', @vwid, @value)";
+                        sqlCommand.ExecuteNonQuery();
+                    }
+                }
+
+                return statusOK;
+            }
+            catch (Exception ex)
+            {
+                return GetErrorXML(ex);
+            }
         }
 
         /// <summary>

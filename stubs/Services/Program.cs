@@ -18,5 +18,6 @@ IDprove.Map(app, "/idprove");
 Shopware.Map(app, "/shopware");
 Egis.Map(app, "/egis");
 OpenAI.Map(app, "/openai");
+ITscope.Map(app, "/itscope/2.0", "/icecat/xml");
 
 app.Run();

@@ -19,7 +19,7 @@ namespace BradaVex.Services.ITscope
             string dllpath = Assembly.GetCallingAssembly().Location;
             // The log sits next to the calling assembly: for C:\x\a.dll the path becomes
             // C:\x\itscope.log.
-            logFile = dllpath.Substring(0, dllpath.Length - dllpath.Substring(dllpath.LastIndexOf('\\')).Length) + "\\" + "itscope.log";
+            logFile = Path.Combine(Path.GetDirectoryName(dllpath), "itscope.log");
             DateTime timeStamp = DateTime.Now;
             if (mode == "start")
             {

@@ -1,5 +1,4 @@
 using BradaVex.Services.ITscope.Standard;
-using BradaVex.Services.TecDocLink.Schemas;
 using System.Net;
 using System.Net.Http.Headers;
 using System.Text;
@@ -159,7 +158,7 @@ namespace BradaVex.Services.ITscope
 
         public string CreateOrder(string LieferantenId, string openTransXML)
         {
-            string apiCall = $"business/deals/send/10000735";
+            string apiCall = $"business/deals/send/{LieferantenId}";
 
             return Request(apiCall, null, "POST", openTransXML);
         }
@@ -221,7 +220,7 @@ namespace BradaVex.Services.ITscope
 
             // Joins base and path with exactly one slash whether or not BaseUrl ends with '/'.
             string apiUrl = (useBaseUrl ?
-                BaseUrl.EndsWith('/') ? BaseUrl + uri : string.Join("/", BaseUrl, uri) :
+                BaseUrl.EndsWith("/") ? BaseUrl + uri : string.Join("/", BaseUrl, uri) :
                 uri);
 
             _httpClient.DefaultRequestHeaders.Clear();
@@ -255,7 +254,7 @@ namespace BradaVex.Services.ITscope
                     // XML responses are deserialised straight from the stream; a parse failure
                     // returns error XML even for typed calls.
                     XmlSerializer ser = new XmlSerializer(type);
-                    var stream = response.Content.ReadAsStream();
+                    var stream = response.Content.ReadAsStreamAsync().Result;
                     return ser.Deserialize(stream);
                 }
                 catch (Exception ex)
