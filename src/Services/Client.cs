@@ -564,6 +564,27 @@ namespace BradaVex.Services
         }
 
         /// <summary>
+        /// Opens the settings window as a dialog of the caller's window (SettingsWindowHandle),
+        /// filled with this client's settings and the database status.
+        /// </summary>
+        public void ShowSettingsWindow()
+        {
+            var window = new SettingsWindow(this);
+            new System.Windows.Interop.WindowInteropHelper(window).Owner = SettingsWindowHandle;
+            try
+            {
+                window.ITscopeSettings = GetSettings();
+                window.DbStatusMessage = GetDbInfoString();
+                window.DbStatus = true;
+            }
+            catch (Exception ex)
+            {
+                window.DbStatusMessage = ex.Message;
+            }
+            window.ShowDialog();
+        }
+
+        /// <summary>
         /// Counterpart of GetSettings for the ITSCOPE context: writes the rows it reads (1933, 1934,
         /// 1735-1738) for this Mandant, updating a row that exists and adding one that does not.
         /// Returns statusOK or error XML.

@@ -84,7 +84,7 @@ namespace BradaVex.Services
             dynamic response = pitClient.Info();
 
             // A quotas response with null Items also yields an empty message.
-            if (response is BradaVex.Services.ITscope.quotas)
+            if (response is BradaVex.Services.ITscope.Standard.quotas)
             {
                 if (response.Items != null)
                 {

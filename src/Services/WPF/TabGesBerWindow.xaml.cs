@@ -1,11 +1,9 @@
-using BradaVex.Classes;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using bradaVex;
 
 namespace BradaVex.Services.WPF
 {
@@ -26,7 +24,11 @@ namespace BradaVex.Services.WPF
 
         private void ButtonOK_Click(object sender, RoutedEventArgs e)
         {
-            DialogResult = true;
+            // As with Cancel, only a modal dialog may set DialogResult.
+            if (IsModal)
+            {
+                DialogResult = true;
+            }
             Close();
         }
 
