@@ -21,7 +21,17 @@ internal static class Program
         }
 
         Assembly library = Assembly.Load("BradaVex");
-        Type type = library.GetExportedTypes().FirstOrDefault(t => t.GetCustomAttribute<ProgIdAttribute>()?.Value == args[0]);
+        Type[] types;
+        try
+        {
+            types = library.GetTypes();
+        }
+        catch (ReflectionTypeLoadException e)
+        {
+            // The WPF windows cannot load under Mono; every other class can.
+            types = e.Types;
+        }
+        Type type = types.FirstOrDefault(t => t != null && t.IsPublic && t.GetCustomAttribute<ProgIdAttribute>()?.Value == args[0]);
         if (type == null)
         {
             Console.Error.WriteLine($"ProgId {args[0]} not found");

@@ -44,7 +44,7 @@ namespace Syncfusion.Pdf
         }
     }
 
-    public class PdfDocument : System.IDisposable
+    public partial class PdfDocument : System.IDisposable
     {
         internal readonly Sharp.PdfDocument Document = new Sharp.PdfDocument();
 
@@ -71,6 +71,7 @@ namespace Syncfusion.Pdf
 
         public void Save(Stream stream)
         {
+            Prepare();
             Document.Save(stream, false);
         }
 

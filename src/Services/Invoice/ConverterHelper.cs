@@ -237,13 +237,13 @@ public static class ConverterHelper
             result = string.Join(" ", new[] { verkauf.xpaname10, verkauf.xpaname20, verkauf.xpaname30 }).Trim();
         }
 
-        // When every contact name is blank, ReceiverMailAddressName is the last fallback. This
-        // getter also overwrites ReceiverMailAddress with EmailListe on the passed object.
+        // When every contact name is blank, ReceiverMailAddressName is the last fallback, and
+        // when that is blank too, the mail list (EmailListe) fills it on the passed object.
         if (string.IsNullOrWhiteSpace(result))
         {
             if (string.IsNullOrWhiteSpace(verkauf.ReceiverMailAddressName))
             {
-                verkauf.ReceiverMailAddress = verkauf.EmailListe;
+                verkauf.ReceiverMailAddressName = verkauf.EmailListe;
             }
             result = verkauf.ReceiverMailAddressName;
         }

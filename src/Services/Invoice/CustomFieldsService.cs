@@ -143,10 +143,10 @@ internal class CustomFieldsService
             if (result.HasAttribute)
             {
                 // Name and value are split on '=', and the value loses surrounding quotes. The
-                // text keeps everything before the first '@', not the last one.
+                // text keeps everything before the last '@', so an e-mail address stays whole.
                 var attributeNameValue = result.Value.Substring(result.Value.LastIndexOf('@') + 1).Trim().Split('=');
                 result.Expression += $" {attributeNameValue[0].Trim()}=\"{attributeNameValue[1].Trim().Trim('\'', '"').Trim()}\"";
-                result.Value = result.Value.Substring(0, result.Value.IndexOf('@'));
+                result.Value = result.Value.Substring(0, result.Value.LastIndexOf('@'));
             }
             // Only the element value is escaped; tag and attribute text are inserted as given.
             result.Expression += $">{ConverterHelper.GetEscapedXmlString(result.Value.Trim())}</{tag}>";

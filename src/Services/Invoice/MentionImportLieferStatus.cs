@@ -261,4 +261,14 @@ namespace BradaVex.Services.Invoice {
             }
         }
     }
+
+    /// <summary>A parcel of the delivery; its fields are not read here.</summary>
+    public class MentionImportLieferStatusPaket
+    {
+    }
+
+    /// <summary>A serial number of a delivered position, as in the inbound document.</summary>
+    public class MentionImportLieferStatusXxSerNr : MentionImportBelegXxSerien
+    {
+    }
 }

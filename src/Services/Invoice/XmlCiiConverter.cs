@@ -1,4 +1,3 @@
-using BradaVex.Helpers;
 using BradaVex.Models;
 using System;
 using System.Collections.Generic;

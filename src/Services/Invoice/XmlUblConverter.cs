@@ -482,7 +482,7 @@ public class XmlUblConverter
         }
 
         xml += "</cac:PartyLegalEntity><cac:Contact>" +
-                    "<cbc:Name>{contactName}</cbc:Name>";
+                    "<cbc:Name>" + ConverterHelper.GetContactName(exportBelegVK).GetEscapedXmlString() + "</cbc:Name>";
 
         // Telefon und mail in <Contact>    BT-56, BT-57
         var contactPhone = ConverterHelper.GetContactPhone(exportBelegVK);

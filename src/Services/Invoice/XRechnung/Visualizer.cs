@@ -49,7 +49,7 @@ public class Visualizer
 
 		// Plain text match, so the credit-note stylesheet is picked only when the element is
 		// written with exactly this prefix and no whitespace.
-		if (xml.Contains("<cbc:InvoiceTypeCode>381</cbc:InvoiceTypeCode>"))
+		if (xml.Contains("<cbc:CreditNoteTypeCode>381</cbc:CreditNoteTypeCode>"))
 		{
 			xsl = new FileInfo(Path.Combine(xrgxslDir, "ubl-creditnote-xr.xsl"));
 		}
