@@ -8,21 +8,15 @@ namespace BradaVex.Tests
     /// </summary>
     internal static class Tools
     {
-        public static string Run(string file, string arguments, string input = null)
+        public static string Run(string file, string arguments)
         {
             var start = new ProcessStartInfo(file, arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
-                RedirectStandardInput = input != null,
             };
             using (Process process = Process.Start(start))
             {
-                if (input != null)
-                {
-                    process.StandardInput.Write(input);
-                    process.StandardInput.Close();
-                }
                 string output = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
                 return output;
