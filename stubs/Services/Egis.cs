@@ -12,7 +12,7 @@ public static class Egis
 {
     private const string Schema = "http://www.egis-online.de/EBC/schema/";
     private static readonly XNamespace BestPrice = Schema + "BestpriceQueryResponse";
-    private static readonly JsonObject Data = (JsonObject)JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "egis.json")));
+    private static readonly JsonObject Data = DataFile.Load<JsonObject>("egis.json");
 
     public static void Map(WebApplication app, string prefix)
     {

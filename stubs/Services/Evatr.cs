@@ -7,7 +7,7 @@ namespace Stubs;
 
 public static class Evatr
 {
-    private static readonly JsonArray Register = (JsonArray)JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "evatr.json")));
+    private static readonly JsonArray Register = DataFile.Load<JsonArray>("evatr.json");
 
     public static void Map(WebApplication app, string prefix)
     {

@@ -9,7 +9,7 @@ namespace Stubs;
 
 public static class IDprove
 {
-    private static readonly JsonObject Data = (JsonObject)JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "idprove.json")));
+    private static readonly JsonObject Data = DataFile.Load<JsonObject>("idprove.json");
     private static readonly ConcurrentDictionary<string, string[]> Tokens = new();
 
     public static void Map(WebApplication app, string prefix)

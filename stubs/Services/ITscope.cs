@@ -13,7 +13,7 @@ namespace Stubs;
 
 public static class ITscope
 {
-    private static readonly JsonObject Data = (JsonObject)JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "itscope.json")));
+    private static readonly JsonObject Data = DataFile.Load<JsonObject>("itscope.json");
     private static readonly ConcurrentDictionary<int, string> Deals = new();
     private static int _searches;
 

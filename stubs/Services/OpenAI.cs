@@ -10,7 +10,7 @@ namespace Stubs;
 
 public static class OpenAI
 {
-    private static readonly JsonArray Keys = (JsonArray)JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "openai.json")));
+    private static readonly JsonArray Keys = DataFile.Load<JsonArray>("openai.json");
 
     public static void Map(WebApplication app, string prefix)
     {

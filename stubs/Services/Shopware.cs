@@ -10,7 +10,7 @@ namespace Stubs;
 
 public static class Shopware
 {
-    private static readonly JsonArray Users = (JsonArray)JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "shopware.json")));
+    private static readonly JsonArray Users = DataFile.Load<JsonArray>("shopware.json");
     private static readonly ConcurrentDictionary<string, string> Tokens = new();
     public static readonly ConcurrentDictionary<string, JsonNode> Vouchers = new();
 

@@ -11,7 +11,7 @@ namespace Stubs;
 
 public static class Tse
 {
-    private static readonly JsonObject Data = (JsonObject)JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "tse.json")));
+    private static readonly JsonObject Data = DataFile.Load<JsonObject>("tse.json");
     private static readonly ConcurrentDictionary<string, string> Tokens = new();
     private static readonly ConcurrentDictionary<int, string> Open = new();
     private static readonly object Lock = new();
